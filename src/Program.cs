@@ -50,10 +50,14 @@ namespace Ejemplo
             //execute the request
             var response = client.Execute(request);
 
-            // Any status other than 200, including timeouts and failures, prints nothing.
+            // Any status other than 200, including timeouts and failures, prints nothing and exits with code 1.
             if (response.StatusCode == HttpStatusCode.OK)
             {
                 Console.Write(response.Content);
+            }
+            else
+            {
+                Environment.ExitCode = 1;
             }
 
         }
